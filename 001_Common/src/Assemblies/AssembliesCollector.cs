@@ -10,6 +10,12 @@ namespace Common.Assemblies
 
 	public class AssembliesCollector
 	{
+		static AssembliesCollector()
+		{
+			// A reference loaded reflection-only lists its types only once its own references load.
+			AppDomain.CurrentDomain.ReflectionOnlyAssemblyResolve += (sender, args) => Assembly.ReflectionOnlyLoad(args.Name);
+		}
+
 		public IDictionary<string, IList<string>> Collect()
 		{
 			var result = new ConcurrentDictionary<string, IList<string>>();
@@ -62,7 +68,7 @@ namespace Common.Assemblies
 
 		private static void AddAssembly(IDictionary<string, IList<string>> result, AssemblyInfo info)
 		{
-			var namespaces = info.Assembly.GetExportedTypes().Select(x => x.Namespace).Distinct();
+			var namespaces = info.Assembly.GetExportedTypes().Select(x => x.Namespace).Where(x => x != null).Distinct();
 			foreach (var ns in namespaces)
 			{
 				// The assembly's own path comes first, followed by its references.
