@@ -9,10 +9,13 @@ namespace Common.Tests
 		[Fact]
 		public void CollectMapsANamespaceToItsAssemblyThenItsReferences()
 		{
-			var paths = new AssembliesCollector().Collect()["Common.MT"];
+			var map = new AssembliesCollector().Collect();
+			var paths = map["Common.MT"];
 
 			Assert.Equal(typeof(IProgressModel).Assembly.Location, paths[0]);
 			Assert.Contains(typeof(object).Assembly.Location, paths);
+			Assert.Contains(typeof(FactAttribute).Assembly.Location, map["Xunit"]);
+			Assert.Contains(typeof(Assert).Assembly.Location, map["Xunit"]);
 		}
 	}
 }

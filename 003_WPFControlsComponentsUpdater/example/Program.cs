@@ -6,7 +6,7 @@ using WPFControls.Components.Updater;
 namespace WPFControls.Example
 {
     /// <summary>
-    /// Runs a small piece of work through each progress model, printing which model and thread ran it.
+    /// Prints which thread runs the work and the onEnd of each progress model.
     /// </summary>
     internal static class Program
     {

@@ -66,13 +66,14 @@ namespace Common.Assemblies
 			}
 		}
 
-		private static void AddAssembly(IDictionary<string, IList<string>> result, AssemblyInfo info)
+		private static void AddAssembly(ConcurrentDictionary<string, IList<string>> result, AssemblyInfo info)
 		{
 			var namespaces = info.Assembly.GetExportedTypes().Select(x => x.Namespace).Where(x => x != null).Distinct();
 			foreach (var ns in namespaces)
 			{
-				// The assembly's own path comes first, followed by its references.
-				result[ns] = new[] { info.Assembly.Location }.Concat(info.References).ToArray();
+				// The assembly's own path comes first, followed by its references, then other exporters' paths.
+				var paths = new[] { info.Assembly.Location }.Concat(info.References);
+				result.AddOrUpdate(ns, paths.ToArray(), (key, known) => known.Union(paths).ToArray());
 			}
 		}
 
