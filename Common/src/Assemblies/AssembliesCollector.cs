@@ -6,7 +6,6 @@ namespace Common.Assemblies
 	using System.Linq;
 	using System.Reflection;
 	using System.Threading.Tasks;
-	using System.Collections;
 
 	public class AssembliesCollector
 	{
